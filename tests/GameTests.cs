@@ -1,0 +1,165 @@
+using System;
+using System.Globalization;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+// The game keeps its state in static fields, so the tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+// Each test plays through the example program's scenes and commands, as a player would.
+public class GameTests {
+	StringWriter output = new StringWriter();
+	const string storePage = "open https://play.google.com/store/search?q=pub:Example Studio";
+
+	public GameTests () {
+		Console.SetOut(output);
+		PlayerPrefs.DeleteAll();
+		Time.timeScale = 1;
+		AudioListener.volume = 1;
+		mute.mute1 = false;
+		JControlledCar.levelcompletes = JControlledCar.gameWin = JControlledCar.levelfail = JControlledCar.started = JControlledCar.carhit = false;
+		Program.Start();
+	}
+
+	static void Run (params string[] lines) {
+		foreach (string line in lines) Program.Run(line);
+	}
+
+	static void Click (string name) {
+		Rect r = GameObject.Find(name).guiTexture.GetScreenRect();
+		Program.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", r.x + r.width / 2, r.y + r.height / 2));
+	}
+
+	static float X (string name) { return GameObject.Find(name).transform.position.x; }
+
+	// The scenes loaded since the last call, one a line.
+	string Scenes () {
+		string scenes = "";
+		foreach (string line in output.ToString().Split('\n'))
+			if (line.StartsWith("scene ")) scenes += line.Substring(6) + " ";
+		output.GetStringBuilder().Clear();
+		return scenes.Trim();
+	}
+
+	[Fact]
+	public void MainMenuButtonsOpenTheirScenes () {
+		Run("wait 2.7");
+		Scenes();
+		Click("menustart");
+		Run("wait 0.1");
+		Assert.Equal("Loading levelselectionpage", Scenes());
+		foreach (string[] button in new string[][] { new string[] { "SettingsBtn", "settingsnew" }, new string[] { "storebtn", "Store" } }) {
+			Run("scene MenuManager", "wait 2.7");
+			Scenes();
+			Click(button[0]);
+			Run("wait 0.1");
+			Assert.Equal("Loading " + button[1], Scenes());
+		}
+		Run("scene MenuManager", "wait 2.7");
+		Click("mgames");
+		Assert.Contains(storePage + "s", output.ToString());
+	}
+
+	[Fact]
+	public void ResultsSaveProgressAndShowScoreAndTime () {
+		Run("scene LEVEL3", "finish 125.7 -12.5", "wait 1.2");
+		Assert.Equal(4, PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
+		Assert.Equal(1250, PlayerPrefs.GetInt("BestScore"));
+		Assert.Equal(1250, PlayerPrefs.GetInt(gameEnum.Score));
+		Assert.Equal("true", PlayerPrefs.GetString(gameEnum.Truck2UnLocked));
+		Assert.Equal("", PlayerPrefs.GetString(gameEnum.Truck3UnLocked));
+		Assert.Equal("1250", GameObject.Find("remTime_Gui").guiText.text);
+		Assert.Equal("02:05", GameObject.Find("totalTime_Gui").guiText.text);
+		Assert.Equal(0.03f, X("results_Title_Gui"));
+		Assert.Equal(0.75f, X("continue_Lvl_Cmplt_Gui"));
+		Assert.Equal(0.38f, X("star3"));
+
+		Run("scene LEVEL1", "finish 60 -3", "wait 1.2");
+		Assert.Equal(1250, PlayerPrefs.GetInt("BestScore"));
+		Assert.Equal(4, PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
+	}
+
+	[Fact]
+	public void ResultsButtonsLeaveOrSlideThePanels () {
+		Run("scene LEVEL3", "finish 125.7 -12.5", "wait 1.2");
+		Time.timeScale = 0.5f;
+		Scenes();
+		Click("replay_Lvl_Cmplt_Gui");
+		Run("wait 0.1");
+		Assert.Equal("Loading1 Level3", Scenes());
+		Assert.Equal(1, Time.timeScale);
+
+		foreach (string button in new string[] { "home_Lvl_Cmplt_Gui", "continue_Lvl_Cmplt_Gui" }) {
+			Run("finish 125.7 -12.5", "wait 1.2");
+			Scenes();
+			Click(button);
+			Run("wait 0.1");
+			Assert.Equal("MenuManager", Scenes());
+		}
+
+		Run("scene LEVEL3", "finish 125.7 -12.5", "wait 1.2");
+		Assert.False(LevelCompleteSound.myscript.Button_Sound.audio.isPlaying);
+		Click("share_2_Lvl_Cmplt_Gui");
+		Assert.True(LevelCompleteSound.myscript.Button_Sound.audio.isPlaying);
+		Click("moreGames_Lvl_Cmplt_Gui");
+		Assert.Contains(storePage, output.ToString());
+
+		// After a game win the results stay out until Next brings them in.
+		Run("win 125.7 -12.5", "wait 1.2");
+		LevelComplete_New.myscript.TweenLevelComplete();
+		Run("wait 1.5");
+		Assert.Equal(0.73f, X("next_Lvl_Cmplt_Gui"));
+		Assert.Equal(1.5f, X("results_Title_Gui"));
+		Click("next_Lvl_Cmplt_Gui");
+		Run("wait 2.2");
+		Assert.Equal(1.5f, X("next_Lvl_Cmplt_Gui"));
+		Assert.Equal(0.03f, X("results_Title_Gui"));
+	}
+
+	[Fact]
+	public void LevelFailedButtonsLeaveTheScreen () {
+		Run("scene LEVEL2", "crash");
+		Assert.False(JControlledCar.carhit);
+		Run("wait 2");
+		Scenes();
+		Click("home");
+		Run("wait 0.1");
+		Assert.Equal("MenuManager", Scenes());
+
+		Run("crash", "wait 2");
+		Click("mgames");
+		Assert.Contains(storePage + "s", output.ToString());
+	}
+
+	[Fact]
+	public void SoundIconTogglesMute () {
+		Run("scene settingsnew");
+		Click("sound");
+		Assert.Equal(0, AudioListener.volume);
+		Assert.Equal("mute", GameObject.Find("sound").guiTexture.texture.name);
+		Click("sound");
+		Assert.Equal(1, AudioListener.volume);
+		Assert.Equal("unmute", GameObject.Find("sound").guiTexture.texture.name);
+	}
+
+	[Fact]
+	public void ArrowKeysPressThePedalsForOneFrame () {
+		Run("scene LEVEL1", "go", "key up");
+		Assert.True(multitouch.accelG);
+		Assert.False(multitouch.deAccelG);
+		Run("wait 0.02");
+		Assert.False(multitouch.accelG);
+		Run("key down");
+		Assert.True(multitouch.deAccelG);
+		Assert.False(multitouch.accelG);
+	}
+
+	[Fact]
+	public void GuiControlKeepsTheTextureAspectOnAnyScreen () {
+		Screen.width = 1920;
+		guiControl.buttoncalculations(256, 128, 1280, 480);
+		Assert.Equal(384, Screen.width / guiControl.ydashval);
+		Assert.Equal(192, Screen.width / guiControl.zval);
+	}
+}
