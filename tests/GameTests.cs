@@ -28,7 +28,16 @@ public class GameTests {
 
 	static void Click (string name) {
 		Rect r = GameObject.Find(name).guiTexture.GetScreenRect();
-		Program.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", r.x + r.width / 2, r.y + r.height / 2));
+		ClickAt(r.x + r.width / 2, r.y + r.height / 2);
+	}
+
+	static void ClickAt (float x, float y) {
+		Program.Run(string.Format(CultureInfo.InvariantCulture, "click {0} {1}", x, y));
+	}
+
+	static void Press (string button) {
+		Rect r = GUI.drawn.Find(b => b.Key == button).Value;
+		ClickAt(r.x + r.width / 2, Screen.height - r.y - r.height / 2);
 	}
 
 	static float X (string name) { return GameObject.Find(name).transform.position.x; }
@@ -59,6 +68,27 @@ public class GameTests {
 		Run("scene MenuManager", "wait 2.7");
 		Click("mgames");
 		Assert.Contains(storePage + "s", output.ToString());
+	}
+
+	[Fact]
+	public void LevelSelectOpensTheUnlockedLevels () {
+		Run("scene levelselectionpage");
+		Scenes();
+		Press("LEVEL 2");
+		Run("wait 0.1");
+		Assert.Equal("", Scenes());
+		Press("LEVEL 1");
+		Run("wait 0.1");
+		Assert.Equal("LEVEL1", Scenes());
+
+		Run("finish 60 -3", "scene levelselectionpage");
+		Scenes();
+		Press("LEVEL 3");
+		Run("wait 0.1");
+		Assert.Equal("", Scenes());
+		Press("LEVEL 2");
+		Run("wait 0.1");
+		Assert.Equal("LEVEL2", Scenes());
 	}
 
 	[Fact]
