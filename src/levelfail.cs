@@ -176,7 +176,7 @@ public class levelfail : MonoBehaviour{
 		
 		if(retry.GetScreenRect().Contains(position)){
 			Loading1.levelName = "level"+reloadlevel;
-			
+			Application.LoadLevel("Loading1");
 		}
 		if(mgames.GetScreenRect().Contains(position)){
 			Application.OpenURL("https://play.google.com/store/search?q=pub:Example Studios");

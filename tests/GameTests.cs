@@ -160,6 +160,12 @@ public class GameTests {
 		Run("crash", "wait 2");
 		Click("mgames");
 		Assert.Contains(storePage + "s", output.ToString());
+
+		Run("scene LEVEL2", "crash", "wait 2");
+		Scenes();
+		Click("replay");
+		Run("wait 0.1");
+		Assert.Equal("Loading1 level2", Scenes());
 	}
 
 	[Fact]
