@@ -57,11 +57,12 @@ public class multitouch : MonoBehaviour {
 	    accelG = false;
 		deAccelG = false;
 		// The controls are hidden again on any frame where the level has failed or has not yet
-		// started.
+		// started, and shown on every other frame.
 		if(JControlledCar.levelfail || !JControlledCar.started)
 		{
 			controls.SetActive(false);
 		}
+		else controls.SetActive(true);
 		
 		Input.multiTouchEnabled = true; // Enable multi touch for control
 		for(int i = 0 ; i < Input.touchCount ; ++i)

@@ -192,6 +192,25 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void TouchPedalsWorkOnlyWhileTheRaceRuns () {
+		// The example puts Gbrake at 64,80 (80 wide) and GDrivee at 1088,80 (85 wide).
+		Run("scene LEVEL1", "touch 100 150");
+		Assert.False(multitouch.accelG || multitouch.deAccelG);
+		Run("go", "touch 100 150");
+		Assert.True(multitouch.accelG);
+		Assert.False(multitouch.deAccelG);
+		Run("touch 1120 120");
+		Assert.True(multitouch.deAccelG);
+		Assert.False(multitouch.accelG);
+		Run("wait 0.02");
+		Assert.False(multitouch.accelG || multitouch.deAccelG);
+		JControlledCar.levelfail = true;
+		Run("touch 100 150", "touch 1120 120");
+		Assert.Null(GameObject.Find("NewPlayareabtns"));
+		Assert.False(multitouch.accelG || multitouch.deAccelG);
+	}
+
+	[Fact]
 	public void GuiControlKeepsTheTextureAspectOnAnyScreen () {
 		Screen.width = 1920;
 		guiControl.buttoncalculations(256, 128, 1280, 480);
