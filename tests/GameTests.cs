@@ -18,6 +18,7 @@ public class GameTests {
 		Time.timeScale = 1;
 		AudioListener.volume = 1;
 		mute.mute1 = false;
+		Application.platform = RuntimePlatform.LinuxPlayer;
 		JControlledCar.levelcompletes = JControlledCar.gameWin = JControlledCar.levelfail = JControlledCar.started = JControlledCar.carhit = false;
 		Program.Start();
 	}
@@ -42,7 +43,7 @@ public class GameTests {
 
 	static float X (string name) { return GameObject.Find(name).transform.position.x; }
 
-	// The scenes loaded since the last call, one a line.
+	// The scenes loaded since the last call, separated by spaces.
 	string Scenes () {
 		string scenes = "";
 		foreach (string line in output.ToString().Split('\n'))
@@ -105,7 +106,10 @@ public class GameTests {
 		Assert.Equal(0.75f, X("continue_Lvl_Cmplt_Gui"));
 		Assert.Equal(0.38f, X("star3"));
 
+		// On a phone the ad is asked for a second after the results open.
+		Application.platform = RuntimePlatform.Android;
 		Run("scene LEVEL1", "finish 60 -3", "wait 1.2");
+		Assert.Contains("Ad_LvlCmplt_RunAction is Calling In Mobile", output.ToString());
 		Assert.Equal(1250, PlayerPrefs.GetInt("BestScore"));
 		Assert.Equal(4, PlayerPrefs.GetInt(gameEnum.LevelsUnlocked));
 	}
