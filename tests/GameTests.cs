@@ -52,19 +52,19 @@ public class GameTests {
 		return scenes.Trim();
 	}
 
+	// The scenes that one click loads, with the frames that the loads take.
+	string Opens (Action click) {
+		Scenes();
+		click();
+		Run("wait 0.1");
+		return Scenes();
+	}
+
 	[Fact]
 	public void MainMenuButtonsOpenTheirScenes () {
-		Run("wait 2.7");
-		Scenes();
-		Click("menustart");
-		Run("wait 0.1");
-		Assert.Equal("Loading levelselectionpage", Scenes());
-		foreach (string[] button in new string[][] { new string[] { "SettingsBtn", "settingsnew" }, new string[] { "storebtn", "Store" } }) {
+		foreach (string[] button in new string[][] { new string[] { "menustart", "levelselectionpage" }, new string[] { "SettingsBtn", "settingsnew" }, new string[] { "storebtn", "Store" } }) {
 			Run("scene MenuManager", "wait 2.7");
-			Scenes();
-			Click(button[0]);
-			Run("wait 0.1");
-			Assert.Equal("Loading " + button[1], Scenes());
+			Assert.Equal("Loading " + button[1], Opens(() => Click(button[0])));
 		}
 		Run("scene MenuManager", "wait 2.7");
 		Click("mgames");
@@ -74,22 +74,12 @@ public class GameTests {
 	[Fact]
 	public void LevelSelectOpensTheUnlockedLevels () {
 		Run("scene levelselectionpage");
-		Scenes();
-		Press("LEVEL 2");
-		Run("wait 0.1");
-		Assert.Equal("", Scenes());
-		Press("LEVEL 1");
-		Run("wait 0.1");
-		Assert.Equal("LEVEL1", Scenes());
+		Assert.Equal("", Opens(() => Press("LEVEL 2")));
+		Assert.Equal("LEVEL1", Opens(() => Press("LEVEL 1")));
 
 		Run("finish 60 -3", "scene levelselectionpage");
-		Scenes();
-		Press("LEVEL 3");
-		Run("wait 0.1");
-		Assert.Equal("", Scenes());
-		Press("LEVEL 2");
-		Run("wait 0.1");
-		Assert.Equal("LEVEL2", Scenes());
+		Assert.Equal("", Opens(() => Press("LEVEL 3")));
+		Assert.Equal("LEVEL2", Opens(() => Press("LEVEL 2")));
 	}
 
 	[Fact]
@@ -118,18 +108,12 @@ public class GameTests {
 	public void ResultsButtonsLeaveOrSlideThePanels () {
 		Run("scene LEVEL3", "finish 125.7 -12.5", "wait 1.2");
 		Time.timeScale = 0.5f;
-		Scenes();
-		Click("replay_Lvl_Cmplt_Gui");
-		Run("wait 0.1");
-		Assert.Equal("Loading1 Level3", Scenes());
+		Assert.Equal("Loading1 Level3", Opens(() => Click("replay_Lvl_Cmplt_Gui")));
 		Assert.Equal(1, Time.timeScale);
 
 		foreach (string button in new string[] { "home_Lvl_Cmplt_Gui", "continue_Lvl_Cmplt_Gui" }) {
 			Run("finish 125.7 -12.5", "wait 1.2");
-			Scenes();
-			Click(button);
-			Run("wait 0.1");
-			Assert.Equal("MenuManager", Scenes());
+			Assert.Equal("MenuManager", Opens(() => Click(button)));
 		}
 
 		Run("scene LEVEL3", "finish 125.7 -12.5", "wait 1.2");
@@ -156,20 +140,14 @@ public class GameTests {
 		Run("scene LEVEL2", "crash");
 		Assert.False(JControlledCar.carhit);
 		Run("wait 2");
-		Scenes();
-		Click("home");
-		Run("wait 0.1");
-		Assert.Equal("MenuManager", Scenes());
+		Assert.Equal("MenuManager", Opens(() => Click("home")));
 
 		Run("crash", "wait 2");
 		Click("mgames");
 		Assert.Contains(storePage + "s", output.ToString());
 
 		Run("scene LEVEL2", "crash", "wait 2");
-		Scenes();
-		Click("replay");
-		Run("wait 0.1");
-		Assert.Equal("Loading1 level2", Scenes());
+		Assert.Equal("Loading1 level2", Opens(() => Click("replay")));
 	}
 
 	[Fact]
