@@ -326,7 +326,7 @@ public class LevelComplete_New : MonoBehaviour {
 	}
 	private void DeTweenGameWin()
 	{
-		iTween.MoveTo(congrats_Title_Gui.gameObject, iTween.Hash("x", this.congrats_Title_Gui_Pos.x, "time", 1, "delay", 0f, "easetype", iTween.EaseType.easeOutBack));
+		iTween.MoveTo(congrats_Title_Gui.gameObject, iTween.Hash("x", this.congrats_Title_Gui_Pos.x, "time", 1, "delay", 0f, "easetype", iTween.EaseType.easeInBack));
 		iTween.MoveTo(you_Won_Game_Gui.gameObject, iTween.Hash("x", this.you_Won_Game_Gui_Pos.x, "time", 1, "delay", 0f, "easetype", iTween.EaseType.easeInBack));
 		iTween.MoveTo(share_Lvl_Cmplt_Gui.gameObject, iTween.Hash("x", this.share_Lvl_Cmplt_Gui_Pos.x, "time", 1, "delay", 0f, "easetype", iTween.EaseType.easeInBack));
 		iTween.MoveTo(next_Lvl_Cmplt_Gui.gameObject, iTween.Hash("x", this.next_Lvl_Cmplt_Gui_Pos.x, "time", 1, "delay", 0f, "easetype", iTween.EaseType.easeInBack));

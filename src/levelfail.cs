@@ -141,9 +141,9 @@ public class levelfail : MonoBehaviour{
 	
 	void Update () {
 		
-		// GetMouseButton is true every frame the button is held, so one long press calls
-		// MovementControl on each of those frames.
-		if (Input.GetMouseButton (0))
+		// GetMouseButtonDown is true only in the frame of the press, so one press calls
+		// MovementControl once.
+		if (Input.GetMouseButtonDown (0))
 		{
 			
 			MovementControl (Input.mousePosition);

@@ -72,7 +72,7 @@ public class multitouch : MonoBehaviour {
 			{	 
 				if(GDrivee.GetScreenRect().Contains(Accelerator.position))
 				{	 
-		            deAccelG = true; 
+		            accelG = true; 
 				}
 			}
 			 	if(controls.activeInHierarchy)
@@ -80,7 +80,7 @@ public class multitouch : MonoBehaviour {
 				if(Gbrake.GetScreenRect().Contains(Accelerator.position))
 				{		
 						
-					accelG = true; 
+					deAccelG = true; 
 				}
 			}
 		}		

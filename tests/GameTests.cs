@@ -179,11 +179,11 @@ public class GameTests {
 		Run("scene LEVEL1", "touch 100 150");
 		Assert.False(multitouch.accelG || multitouch.deAccelG);
 		Run("go", "touch 100 150");
-		Assert.True(multitouch.accelG);
-		Assert.False(multitouch.deAccelG);
-		Run("touch 1120 120");
 		Assert.True(multitouch.deAccelG);
 		Assert.False(multitouch.accelG);
+		Run("touch 1120 120");
+		Assert.True(multitouch.accelG);
+		Assert.False(multitouch.deAccelG);
 		Run("wait 0.02");
 		Assert.False(multitouch.accelG || multitouch.deAccelG);
 		JControlledCar.levelfail = true;
