@@ -67,17 +67,17 @@ public class multitouch : MonoBehaviour {
 		Input.multiTouchEnabled = true; // Enable multi touch for control
 		for(int i = 0 ; i < Input.touchCount ; ++i)
 		{
-			Touch Accelerator = Input.GetTouch(i); // Get info on the touch
+			Touch touch = Input.GetTouch(i); // Get info on the touch
 		 if(controls.activeInHierarchy)
 			{	 
-				if(GDrivee.GetScreenRect().Contains(Accelerator.position))
+				if(GDrivee.GetScreenRect().Contains(touch.position))
 				{	 
 		            accelG = true; 
 				}
 			}
 			 	if(controls.activeInHierarchy)
 			{
-				if(Gbrake.GetScreenRect().Contains(Accelerator.position))
+				if(Gbrake.GetScreenRect().Contains(touch.position))
 				{		
 						
 					deAccelG = true; 
