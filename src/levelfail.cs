@@ -149,13 +149,6 @@ public class levelfail : MonoBehaviour{
 			MovementControl (Input.mousePosition);
 		}
 		
-		
-		float l_time = 1.0f;
-		l_time -= Time.deltaTime; 
-		if (l_time <= 0.0f)
-		{ 
-		}
-		
 	}
 	
 	void OnGUI(){
