@@ -436,11 +436,11 @@ public class LevelComplete_New : MonoBehaviour {
 	}
 
 
-	private void GuiTextureResizer(GUITexture guiTextureName,float textureWidth,float textureHeight)
+	private void GuiTextureResizer(GUITexture resizedTexture,float textureWidth,float textureHeight)
 	{
 		// Sizes are given for a 1280×800 layout and scaled to the current screen. For example, a
 		// 344×52 button on a 1920×1080 screen becomes 516×70.2. The inset origin is 0,0, so the
 		// transform position marks the lower-left corner.
-		guiTextureName.pixelInset = new Rect( 0.0f, 0.0f, Screen.width * (textureWidth / buildTextureWidth), Screen.height * (textureHeight / buildTextureHeight));
+		resizedTexture.pixelInset = new Rect( 0.0f, 0.0f, Screen.width * (textureWidth / buildTextureWidth), Screen.height * (textureHeight / buildTextureHeight));
 	}
 }
