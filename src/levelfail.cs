@@ -7,7 +7,7 @@ using System.Collections;
 public class levelfail : MonoBehaviour{
 
 	GUITexture background; 
-	GUITexture brsh;
+	GUITexture completetext;
 	GUITexture lboard;
 	GUITexture google;
 	GUITexture achiev;
@@ -91,10 +91,10 @@ public class levelfail : MonoBehaviour{
 		// texture's size.
 		buttoncalculations(background.gameObject.guiTexture.pixelInset.width,background.gameObject.guiTexture.pixelInset.height,1280,480);
 		background.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
-		brsh = GameObject.Find("completetext").guiTexture;
+		completetext = GameObject.Find("completetext").guiTexture;
 		// Sized from screen fractions rather than its own texture size, so its aspect ratio
 		// follows the screen.
-		brsh.pixelInset = new Rect(0,0,Screen.width/1.75f,Screen.height/2);
+		completetext.pixelInset = new Rect(0,0,Screen.width/1.75f,Screen.height/2);
 		title = GameObject.Find("title").guiTexture;
 		buttoncalculations(title.gameObject.guiTexture.pixelInset.width,title.gameObject.guiTexture.pixelInset.height,1280,480);
 		title.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
