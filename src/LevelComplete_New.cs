@@ -356,8 +356,8 @@ public class LevelComplete_New : MonoBehaviour {
 
 	void OnGuiText()
 	{
-		remTime_Gui.guiText.text = "" + Score;
-		totalTime_Gui.guiText.text = "" + totalTime;
+		remTime_Gui.text = "" + Score;
+		totalTime_Gui.text = "" + totalTime;
 	}
 
 	void ButtonAction()

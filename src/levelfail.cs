@@ -89,28 +89,28 @@ public class levelfail : MonoBehaviour{
 		// xval, xdashval, ydashval and zval are shared fields. Each buttoncalculations call must
 		// come directly before the pixelInset that reads them, or that texture gets the previous
 		// texture's size.
-		buttoncalculations(background.gameObject.guiTexture.pixelInset.width,background.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(background.pixelInset.width,background.pixelInset.height,1280,480);
 		background.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		completetext = GameObject.Find("completetext").guiTexture;
 		// Sized from screen fractions rather than its own texture size, so its aspect ratio
 		// follows the screen.
 		completetext.pixelInset = new Rect(0,0,Screen.width/1.75f,Screen.height/2);
 		title = GameObject.Find("title").guiTexture;
-		buttoncalculations(title.gameObject.guiTexture.pixelInset.width,title.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(title.pixelInset.width,title.pixelInset.height,1280,480);
 		title.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		home = GameObject.Find("home").guiTexture;
-		buttoncalculations(home.gameObject.guiTexture.pixelInset.width,home.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(home.pixelInset.width,home.pixelInset.height,1280,480);
 		home.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
 		retry = GameObject.Find("replay").guiTexture;
-		buttoncalculations(retry.gameObject.guiTexture.pixelInset.width,retry.gameObject.guiTexture.pixelInset.height,1280,480);
+		buttoncalculations(retry.pixelInset.width,retry.pixelInset.height,1280,480);
 		retry.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
   		mgames = GameObject.Find("mgames").guiTexture;
-  		buttoncalculations(mgames.gameObject.guiTexture.pixelInset.width,mgames.gameObject.guiTexture.pixelInset.height,1280,480);
+  		buttoncalculations(mgames.pixelInset.width,mgames.pixelInset.height,1280,480);
   		mgames.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
   		lvlcombox = GameObject.Find("innerbox").guiTexture;
   		lvlcombox.pixelInset = new Rect(0,0,Screen.width/1.35f,Screen.height/1.1f);
   		crashboard = GameObject.Find("crashboard").guiTexture;
-  		buttoncalculations(crashboard.gameObject.guiTexture.pixelInset.width,crashboard.gameObject.guiTexture.pixelInset.height,1280,480);
+  		buttoncalculations(crashboard.pixelInset.width,crashboard.pixelInset.height,1280,480);
   		crashboard.pixelInset = new Rect(0,0,Screen.width/ydashval,Screen.width/zval);
   		lvltext = GameObject.Find("leveltext").guiTexture;
   		// Width is half the screen and height is 1/18 of the width, so this stays a fixed 9:1

@@ -60,46 +60,46 @@ public class menu : MonoBehaviour {
 		// Counted before anything else in Start, so it also counts a start that later throws.
 		showedtimes++;
 
-  	  dummymenu= GameObject.Find("dummymenu").gameObject;
-	  menucar = GameObject.Find("menucar").gameObject ;
-	  Carlight1=  GameObject.Find("Carlight").gameObject;
+  	  dummymenu= GameObject.Find("dummymenu");
+	  menucar = GameObject.Find("menucar");
+	  Carlight1=  GameObject.Find("Carlight");
       menu_title = GameObject.Find("menu_title").guiTexture; 
       // guiControl keeps the computed divisors in shared static fields. Each call must come right
       // before the pixelInset that uses it, or a button gets the size of the one before.
-      guiControl.buttoncalculations(menu_title.gameObject.guiTexture.pixelInset.width,menu_title.gameObject.guiTexture.pixelInset.height,1280,480);
+      guiControl.buttoncalculations(menu_title.pixelInset.width,menu_title.pixelInset.height,1280,480);
       menu_title.pixelInset = new Rect(0,0,Screen.width/guiControl.ydashval,Screen.width/guiControl.zval);
 
       menustart = GameObject.Find("menustart").guiTexture; 
-      guiControl.buttoncalculations(menustart.gameObject.guiTexture.pixelInset.width,menustart.gameObject.guiTexture.pixelInset.height,1280,480);
+      guiControl.buttoncalculations(menustart.pixelInset.width,menustart.pixelInset.height,1280,480);
       menustart.pixelInset = new Rect(0,0,Screen.width/guiControl.ydashval,Screen.width/guiControl.zval);
        
 	   settingsBtn = GameObject.Find("SettingsBtn").guiTexture; 
-	   guiControl.buttoncalculations(settingsBtn.gameObject.guiTexture.pixelInset.width,settingsBtn.gameObject.guiTexture.pixelInset.height,1280,480);
+	   guiControl.buttoncalculations(settingsBtn.pixelInset.width,settingsBtn.pixelInset.height,1280,480);
 	   settingsBtn.pixelInset = new Rect(0,0,Screen.width/guiControl.ydashval,Screen.width/guiControl.zval);
 	   
 	   storebtn = GameObject.Find("storebtn").guiTexture; 
-	   guiControl.buttoncalculations(storebtn.gameObject.guiTexture.pixelInset.width,storebtn.gameObject.guiTexture.pixelInset.height,1280,480);
+	   guiControl.buttoncalculations(storebtn.pixelInset.width,storebtn.pixelInset.height,1280,480);
 	   storebtn.pixelInset = new Rect(0,0,Screen.width/guiControl.ydashval,Screen.width/guiControl.zval);
 	   
 	   lBoard = GameObject.Find("lBoard").guiTexture; 
-	   guiControl.buttoncalculations(lBoard.gameObject.guiTexture.pixelInset.width,lBoard.gameObject.guiTexture.pixelInset.height,1280,480);
+	   guiControl.buttoncalculations(lBoard.pixelInset.width,lBoard.pixelInset.height,1280,480);
 	   lBoard.pixelInset = new Rect(0,0,Screen.width/guiControl.ydashval,Screen.width/guiControl.zval);
 	   
 	   achivements = GameObject.Find("Achivements").guiTexture; 
-	   guiControl.buttoncalculations(achivements.gameObject.guiTexture.pixelInset.width,achivements.gameObject.guiTexture.pixelInset.height,1280,480);
+	   guiControl.buttoncalculations(achivements.pixelInset.width,achivements.pixelInset.height,1280,480);
 	   achivements.pixelInset = new Rect(0,0,Screen.width/guiControl.ydashval,Screen.width/guiControl.zval);
 	   
 	   moregames = GameObject.Find("mgames").guiTexture; 
-	   guiControl.buttoncalculations(moregames.gameObject.guiTexture.pixelInset.width,moregames.gameObject.guiTexture.pixelInset.height,1280,480);
+	   guiControl.buttoncalculations(moregames.pixelInset.width,moregames.pixelInset.height,1280,480);
 	   moregames.pixelInset = new Rect(0,0,Screen.width/guiControl.ydashval,Screen.width/guiControl.zval);
 	   
 	   facebook = GameObject.Find("facebook").guiTexture; 
-	   guiControl.buttoncalculations(facebook.gameObject.guiTexture.pixelInset.width,facebook.gameObject.guiTexture.pixelInset.height,1280,480);
+	   guiControl.buttoncalculations(facebook.pixelInset.width,facebook.pixelInset.height,1280,480);
 	   facebook.pixelInset = new Rect(0,0,Screen.width/guiControl.ydashval,Screen.width/guiControl.zval);
 	   
 	   // Delays run from 0 to 1.6 s so the buttons arrive one by one. Moregames and achievements
 	   // both use 1.0 s and arrive together. loadadd runs when the last tween, facebook, finishes.
-	   iTween.MoveTo(menucar.gameObject, iTween.Hash("x", initposiMenucar.x, "y",initposiMenucar.y ,"z",initposiMenucar.z, "time",1,"delay",0.0));       
+	   iTween.MoveTo(menucar, iTween.Hash("x", initposiMenucar.x, "y",initposiMenucar.y ,"z",initposiMenucar.z, "time",1,"delay",0.0));       
 	   iTween.MoveTo(menustart.gameObject, iTween.Hash("x", initposiStart.x, "y",initposiStart.y ,"z",initposiStart.z, "time",1,"delay",0.3));   
 	   iTween.MoveTo(storebtn.gameObject, iTween.Hash("x",initposiStore.x, "y",initposiStore.y ,"z",initposiStore.z, "time",1,"delay",0.5));    
 	   iTween.MoveTo(settingsBtn.gameObject, iTween.Hash("x", initposiSetting.x,"y",initposiSetting.y ,"z",initposiSetting.z, "time",1,"delay",0.7));    
