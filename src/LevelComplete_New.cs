@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
 
 /// <summary>
 /// Results screen. Panels start off-screen at x = ±1.5 and slide in with iTween. Start also saves

@@ -6,9 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
-// LevelComplete_New imports it and uses nothing from it.
-namespace UnityEngine.UI {}
-
 namespace UnityEngine {
 
 	public struct Vector2 {
